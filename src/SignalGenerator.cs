@@ -43,7 +43,7 @@ namespace WaveformConfiguration{
 
                         case "Sawtooth Wave":
 
-                            wave[i] = 2 * frequency * (i - Math.Floor(i + 0.5 * frequency));
+                            wave[i] = 2 * frequency * (i / frequency - Math.Floor(i / frequency + 0.5));
 
                             continue;
 

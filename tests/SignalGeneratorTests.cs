@@ -39,8 +39,8 @@ public class SignalGeneratorTests
     [Fact]
     public void SawtoothWave()
     {
-        // 6 (i - floor(i + 1.5)) is 6 * -1 for every whole i.
-        Assert.Equal(Enumerable.Repeat(-6.0, 10), Valid("Sawtooth Wave", 3, 1, 0));
+        // 8 (i/4 - floor(i/4 + 0.5)): a ramp of period 4.
+        Assert.Equal(new double[] { 0, 2, -4, -2, 0, 2, -4, -2, 0, 2 }, Valid("Sawtooth Wave", 4, 1, 0));
     }
 
     [Fact]
